@@ -12,7 +12,7 @@ namespace UnityEngine
         public static List<Object> Objects = new();
         internal static int Loaded;
         internal static int? Next;
-        internal static float Time;
+        internal static float Now;
         internal static List<(float at, MonoBehaviour script, string method)> Timers = new();
 
         public static void Step(float seconds)
@@ -27,8 +27,8 @@ namespace UnityEngine
                 Build();
                 Objects.OfType<MonoBehaviour>().ToList().ForEach(s => s.Call("Start"));
             }
-            Time += seconds * UnityEngine.Time.timeScale;
-            foreach (var timer in Timers.Where(t => t.at <= Time).ToList())
+            Now += seconds * Time.timeScale;
+            foreach (var timer in Timers.Where(t => t.at <= Now).ToList())
             {
                 Timers.Remove(timer);
                 timer.script.Call(timer.method);
@@ -98,7 +98,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Component
     {
-        public void Invoke(string methodName, float time) => Engine.Timers.Add((Engine.Time + time, this, methodName));
+        public void Invoke(string methodName, float time) => Engine.Timers.Add((Engine.Now + time, this, methodName));
 
         // Calls the method, public or not, with value when it takes one.
         internal void Call(string methodName, object value = null)
