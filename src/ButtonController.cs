@@ -16,6 +16,8 @@ public class ButtonController : MonoBehaviour {
     /// Static, so it survives scene reloads. Only MainMenuButton resets it.
     /// </summary>
     private static int count = 0;
+    // Set by LeageModeRestart, so the reloaded scene's instance makes the new ball invulnerable.
+    private static bool leagueRestarted;
 
     public static ButtonController Instance
     {
@@ -52,6 +54,12 @@ public class ButtonController : MonoBehaviour {
             SoundOFf.gameObject.SetActive(true);
             SoundOn.gameObject.SetActive(false);
         }
+        if (leagueRestarted)
+        {
+            leagueRestarted = false;
+            // Runs one second after the reloaded scene starts. HealthSystem.Instance must exist by then.
+            Invoke("Callinvulnerable", 1f);
+        }
     }
 
     // Update is called once per frame
@@ -77,9 +85,8 @@ public class ButtonController : MonoBehaviour {
     public void LeageModeRestart()
     {
         count++;
+        leagueRestarted = true;
         Application.LoadLevel(Application.loadedLevel);
-        // Runs one second after the reload is requested. HealthSystem.Instance must exist by then.
-        Invoke("Callinvulnerable", 1f);
     }
 
     void Callinvulnerable()

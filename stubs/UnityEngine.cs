@@ -22,6 +22,7 @@ namespace UnityEngine
                 Next = null;
                 Objects.ForEach(o => o.destroyed = true);
                 Objects.Clear();
+                Timers.Clear();
                 Loaded = scene;
                 Console.WriteLine("load " + Scenes[scene]);
                 Build();
