@@ -45,14 +45,14 @@ public class ButtonController : MonoBehaviour {
         if (PlayerPrefs.GetInt("BackgroundMusic") == 1)
         {
             music.Play();
-            SoundOn.gameObject.SetActive(true);
-            SoundOFf.gameObject.SetActive(false);
+            SoundOn.SetActive(true);
+            SoundOFf.SetActive(false);
         }
         if (PlayerPrefs.GetInt("BackgroundMusic") == 2)
         {
             music.Stop();
-            SoundOFf.gameObject.SetActive(true);
-            SoundOn.gameObject.SetActive(false);
+            SoundOFf.SetActive(true);
+            SoundOn.SetActive(false);
         }
         if (leagueRestarted)
         {

@@ -63,8 +63,6 @@ namespace UnityEngine
             transform = AddComponent<Transform>();
         }
 
-        public GameObject gameObject => this;
-
         public void SetActive(bool value) => Console.WriteLine((value ? "show " : "hide ") + name);
 
         public T AddComponent<T>() where T : Component, new()
